@@ -31,8 +31,8 @@ namespace GarteLor.XPlorerBar.DemoApp
             // XPlorerBar look when XPlorerBar theme is not supported.
 
             ThemeManager.RegisterTheme(XPlorerBar.LunaNormalColorTheme, typeof(XPlorerSection));
-            // Only the three Luna themes are registered for XPlorerSection; other themes leave
-            // sections with their native look.
+            // Only the three Luna themes are registered for XPlorerSection; other themes reach
+            // sections through the bar's resources.
             ThemeManager.RegisterTheme(XPlorerBar.LunaHomesteadTheme, typeof(XPlorerSection));
             ThemeManager.RegisterTheme(XPlorerBar.LunaMetallicTheme, typeof(XPlorerSection));
 
