@@ -41,6 +41,20 @@ namespace GarteLor.XPlorerBar.DemoApp
 
   #endregion
 
+  #region Button event handlers
+
+  private void OnThemesWindowClick(object sender, RoutedEventArgs e)
+  {
+   new ThemesWindow().Show();
+  }
+
+  private void OnBindingsWindowClick(object sender, RoutedEventArgs e)
+  {
+   new BindingsWindow().Show();
+  }
+
+  #endregion
+
   #region ComboBox event handlers & helping methods   
 
   /// <summary>
