@@ -10,7 +10,7 @@ namespace GarteLor.XPlorerBar
     {
         public static readonly DependencyProperty IsExpandedProperty = DependencyProperty.Register(
             "IsExpanded", typeof(bool), typeof(XPlorerSection),
-            new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnIsExpandedChanged));
+            new FrameworkPropertyMetadata(true, OnIsExpandedChanged));
 
         /// <summary>
         /// A primary section's header is drawn distinctly under every theme.
